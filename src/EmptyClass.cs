@@ -1,0 +1,9 @@
+/// <summary>
+/// Internal class with only an empty constructor and no state.
+/// </summary>
+internal class EmptyClass
+{
+	public EmptyClass ()
+	{
+	}
+}

@@ -1,0 +1,40 @@
+/*
+ * On any collision, pushes every nearby rigidbody tagged pip away from this object and also pushes
+ * this object's own rigidbody.
+ */
+using UnityEngine;
+
+public class explosion : MonoBehaviour
+{
+	/// <summary>
+	/// radius of explosion for particular area
+	/// </summary>
+	public float radius;
+	/// <summary>
+	/// physics explosion force
+	/// </summary>
+	public float power;
+	public explosion(){}
+
+	// Use this for initialization
+	void Start ()
+	{
+	}
+	
+	void OnCollisionEnter ()
+	{ 		
+		Vector3 explosionpostion = transform.position;		
+		Collider[] colliders = Physics.OverlapSphere(explosionpostion, radius);
+		foreach (Collider hit in colliders) 
+		{
+			// The bool cast tests whether the collider has a rigidbody. This object's own push is
+			// applied once for each matching collider, so its total force grows with the number of
+			// hits.
+			if(hit.collider.tag=="pip" && (bool)hit.collider.rigidbody)
+			{
+				hit.collider.rigidbody.AddExplosionForce(power, explosionpostion, radius, 3.0f);
+				rigidbody.AddExplosionForce(power, explosionpostion, radius, 2.0f);		
+			}
+		}
+	}
+}

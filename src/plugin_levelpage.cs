@@ -1,0 +1,16 @@
+/*
+ * Only writes a log line when its scene starts and holds no state.
+ */
+using UnityEngine;
+
+public class plugin_levelpage : MonoBehaviour {
+
+	public plugin_levelpage ()
+	{
+	}
+	void Start ()
+	{
+		Debug.Log("log in adddd in level");
+		
+	}
+}
