@@ -359,8 +359,8 @@ public class HomeControlScript : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Returns the build-index offset of the active theme's first level: 0 when the desert panel is
-	/// active, 5 when the dark panel is, and 0 for any other panel.
+	/// Returns the build-index offset of the active theme's first level: 0 for the desert panel, 25
+	/// for ice, 50 for dark and 75 for sun, as the themes stand 25 levels apart in the build.
 	/// </summary>
 	int CheckActive()
     {
@@ -370,16 +370,24 @@ public class HomeControlScript : MonoBehaviour
             Checker = 0;
         }
 
+        else if (ice.activeSelf == true)
+        {
+            Checker = 25;
+        }
         else if (dark.activeSelf == true)
         {
-            Checker = 5;
+            Checker = 50;
+        }
+        else if (sun.activeSelf == true)
+        {
+            Checker = 75;
         }
         return Checker;
     }
 
 	/// <summary>
 	/// Waits one second, then loads the scene at current build index + 1 + levelSelected. Example:
-	/// GoToLevel3 with the dark panel active gives 5 + 2 = 7, so the target is index current + 8.
+	/// GoToLevel3 with the dark panel active gives 50 + 2 = 52, so the target is index current + 53.
 	/// </summary>
 	IEnumerator IsLoadingTrue(int levelSelected)
 	{

@@ -30,7 +30,7 @@ public class impressioncallapi : MonoBehaviour {
 		
 		// Time.deltaTime follows Time.timeScale, so the countdown stops while the game is paused.
 		timeLeft -= Time.deltaTime;
-		if(timeLeft<0)
+		if(timeLeft<0 && !isCalled)
 			{
 			Debug.Log("-----time1"+timeLeft);
 			isCalled=true;
