@@ -50,12 +50,13 @@ namespace UnityEngine
 		public void AddTorque(Vector3 torque) { this.torque += torque; }
 
 		/// <summary>
-		/// A force away from the point, falling to nothing at the radius.
+		/// A force away from the point, falling to nothing at the radius; the upwards modifier lowers
+		/// the point it pushes from, so that the blast lifts.
 		/// </summary>
 		public void AddExplosionForce(float explosionForce, Vector3 explosionPosition, float explosionRadius, float upwardsModifier)
 		{
-			Vector3 away = transform.position - explosionPosition;
-			float distance = away.magnitude;
+			float distance = (transform.position - explosionPosition).magnitude;
+			Vector3 away = transform.position - explosionPosition + new Vector3(0, upwardsModifier, 0);
 			if (distance < explosionRadius) AddForce(away.normalized * explosionForce * (1 - distance / explosionRadius));
 		}
 	}
