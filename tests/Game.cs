@@ -23,6 +23,17 @@ namespace Tests
 
 		public const string Bike = "\"2D motorcycle_new1\"";
 
+		/// <summary>Level 1's bike moved through its six coins, then over the finish, a frame each.</summary>
+		public const string Coins = "move " + Bike + " 10 0 0\nframes 1\nmove " + Bike + " 20 0 0\nframes 1\nmove " + Bike + " 30 0 0\nframes 1\nmove " + Bike
+			+ " 40 0 0\nframes 1\nmove " + Bike + " 50 0 0\nframes 1\nmove " + Bike + " 60 0 0\nframes 1\n";
+		public const string Finish = "move " + Bike + " 70 0 0\nframes 1\n";
+
+		/// <summary>The text of the first label in a show.</summary>
+		public static string Label(string show)
+		{
+			return Regex.Match(show, "UILabel text \"([^\"]*)\"").Groups[1].Value;
+		}
+
 		public static string NewFolder()
 		{
 			return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "play-" + Guid.NewGuid().ToString("N"))).FullName;
