@@ -242,7 +242,10 @@ frames 180
 show WaitPopup
 frames 2
 show
-prefs SaveLifeLine", Game.Rider + " SaveLifeLine=1"));
+prefs SaveLifeLine
+send Controls GoPressed
+frames 30
+show " + Bike, Game.Rider + " SaveLifeLine=1"));
 			Assert.Contains("\nLivesPopup (0.00, 0.00, 0.00)\n\tADTIMER\n\tUILabel text \"01:60\"", shows[1]);
 			Assert.Contains("Text text \"Please Wait...\"", shows[2]);
 			Assert.DoesNotContain("inactive", shows[2]);
@@ -251,6 +254,7 @@ prefs SaveLifeLine", Game.Rider + " SaveLifeLine=1"));
 			Assert.StartsWith("level 3 ", shows[4]);
 			Assert.DoesNotContain("LivesPopup", shows[4]);
 			Assert.Contains("SaveLifeLine=3", shows[4]);
+			Assert.InRange(Game.Number(shows[5], "velocity \\(([\\d.]+)"), 4, 6);
 		}
 
 		[Fact]

@@ -27,6 +27,7 @@ show"));
 			Assert.StartsWith("level 0 mainpage", shows[4]);
 			Assert.InRange(Game.Number(shows[4], "gui DrawTexture progressBar \\(230.00, 10.00, ([\\d.]+)"), 1, 200);
 			Assert.StartsWith("level 1 Theme_Selection_Page", shows[5]);
+			Assert.Contains("\nAds (", shows[5]);
 		}
 
 		[Fact]

@@ -64,7 +64,7 @@ namespace UnityEngine
 	{
 		Material[] materials = new Material[0];
 
-		public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
+		public Material[] sharedMaterials { get { return materials; } }
 		public Material sharedMaterial { get { return materials.Length > 0 ? materials[0] : null; } }
 
 		/// <summary>

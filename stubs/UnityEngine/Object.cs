@@ -26,7 +26,6 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public override bool Equals(object other) { return ReferenceEquals(this, other); }
 		public override int GetHashCode() { return id; }
-		public override string ToString() { return name; }
 
 		/// <summary>
 		/// Destroys the object at the end of the frame.
@@ -46,8 +45,6 @@ namespace UnityEngine
 		internal bool active = true, kept;
 		public string tag = "Untagged";
 		public readonly Transform transform;
-
-		public GameObject() : this("New Game Object") {}
 
 		public GameObject(string name)
 		{
