@@ -23,9 +23,15 @@ namespace Tests
 
 		public const string Bike = "\"2D motorcycle_new1\"";
 
-		/// <summary>Level 1's bike moved through its six coins, then over the finish, a frame each.</summary>
-		public const string Coins = "move " + Bike + " 10 0 0\nframes 1\nmove " + Bike + " 20 0 0\nframes 1\nmove " + Bike + " 30 0 0\nframes 1\nmove " + Bike
-			+ " 40 0 0\nframes 1\nmove " + Bike + " 50 0 0\nframes 1\nmove " + Bike + " 60 0 0\nframes 1\n";
+		/// <summary>Level 1's bike moved through its coins from the given one to the sixth, a frame each.</summary>
+		public static string Coins(int first = 1)
+		{
+			string route = "";
+			for (int coin = first; coin <= 6; coin++) route += "move " + Bike + " " + 10 * coin + " 0 0\nframes 1\n";
+			return route;
+		}
+
+		/// <summary>Level 1's bike moved over the finish.</summary>
 		public const string Finish = "move " + Bike + " 70 0 0\nframes 1\n";
 
 		/// <summary>The text of the first label in a show.</summary>

@@ -126,7 +126,7 @@ show " + Bike, Game.Rider));
 		[Fact]
 		public void EndRetryReloadsTheLevelFresh()
 		{
-			string[] shows = Game.Shows(Game.Run(Game.Level1 + Game.Coins + Game.Finish + @"frames 60
+			string[] shows = Game.Shows(Game.Run(Game.Level1 + Game.Coins() + Game.Finish + @"frames 60
 send Controls RetryEndPressed
 show RetryButton
 send Controls RetryEndReleased
@@ -143,7 +143,7 @@ show", Game.Rider));
 		[Fact]
 		public void NextLoadsTheNextBuildIndex()
 		{
-			string[] shows = Game.Shows(Game.Run(Game.Level1 + Game.Coins + Game.Finish + @"frames 60
+			string[] shows = Game.Shows(Game.Run(Game.Level1 + Game.Coins() + Game.Finish + @"frames 60
 send Controls NextPressed
 show NextButton
 send Controls NextReleased
@@ -223,7 +223,7 @@ show", Game.Rider));
 		[Fact]
 		public void FinishingWithEveryCoinInTimeGivesThreeStars()
 		{
-			string[] shows = Game.Shows(Game.Run(Game.Level1 + Game.Coins + Game.Finish + "frames 60\nshow\nprefs DesertStars", Game.Rider));
+			string[] shows = Game.Shows(Game.Run(Game.Level1 + Game.Coins() + Game.Finish + "frames 60\nshow\nprefs DesertStars", Game.Rider));
 			Assert.DoesNotContain("\nHUD (", shows[1]);
 			foreach (string part in new[] { "EndPage", "Star1", "Star2", "Star3", "NextButton" }) Assert.Matches("\\t" + part + " \\(0.00, 0.00, 0.00\\)\\n", shows[1]);
 			Assert.Contains("DesertStars1=3", shows[1]);

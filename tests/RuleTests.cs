@@ -13,8 +13,7 @@ namespace Tests
 		/// </summary>
 		static string Stars(int firstCoin, int frames, string prefs)
 		{
-			string route = Game.Coins.Substring(Game.Coins.IndexOf(" " + firstCoin + "0 0 0") - Game.Bike.Length - 5);
-			return Game.Run(Game.Level1 + route + "frames " + (frames - 7 + firstCoin) + "\n" + Game.Finish + "frames 60\nshow Final\nprefs DesertStars1", prefs);
+			return Game.Run(Game.Level1 + Game.Coins(firstCoin) + "frames " + (frames - 7 + firstCoin) + "\n" + Game.Finish + "frames 60\nshow Final\nprefs DesertStars1", prefs);
 		}
 
 		[Fact]
@@ -54,7 +53,7 @@ namespace Tests
 		public void CoinsTakenBeforeARetryCountTowardsTheStars()
 		{
 			string output = Game.Run(Game.Level1 + "move " + Game.Bike + " 10 0 0\nframes 1\nmove " + Game.Bike + " 20 0 0\nframes 1\nsend Controls RetryReleased\nframes 64\n"
-				+ Game.Coins.Substring(Game.Coins.IndexOf(" 30 0 0") - Game.Bike.Length - 5) + "show CoinLabel\n" + Game.Finish + "frames 60\nprefs DesertStars1", Game.Rider);
+				+ Game.Coins(3) + "show CoinLabel\n" + Game.Finish + "frames 60\nprefs DesertStars1", Game.Rider);
 			Assert.Contains("UILabel text \"6/6\"", output);
 			Assert.Contains("DesertStars1=3", output);
 		}
