@@ -214,7 +214,8 @@ public static class Scenes
 		GameObject right = Sprite("Right", hud, "Lean_up");
 		Sprite("Pause", hud, "Pause_up");
 		Sprite("Retry", hud, "Retry_up");
-		GameObject next = Sprite("Next", hud, "Next_up");
+		// Named as EventListenerScript's Next handlers find it, shown from 2 stars by CheckStars.
+		GameObject next = Sprite("NextButton", hud, "Next_up");
 
 		GameObject controls = new GameObject("Controls");
 		controls.AddComponent<AudioSource>();

@@ -143,12 +143,11 @@ show", Game.Rider));
 		[Fact]
 		public void NextLoadsTheNextBuildIndex()
 		{
-			string[] shows = Game.Shows(Game.Run(Game.Level1 + Game.Coins() + Game.Finish + @"frames 60
-send Controls NextPressed
-show NextButton
+			string[] shows = Game.Shows(Game.Run(Game.Level1 + @"send Controls NextPressed
+show HUD/NextButton
 send Controls NextReleased
 frames 35
-show", Game.Rider));
+show", Game.Rider + " DesertStars1=3"));
 			Assert.Contains("sprite Next_down", shows[1]);
 			Assert.StartsWith("level 4 Level2", shows[2]);
 		}

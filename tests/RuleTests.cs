@@ -32,11 +32,10 @@ namespace Tests
 		[Fact]
 		public void NextButtonsShowFromTwoStars()
 		{
-			string two = Game.Run(Game.Level1 + "show Next\nshow NextButton", Game.Rider + " DesertStars1=2");
-			string one = Game.Run(Game.Level1 + "show Next\nshow NextButton", Game.Rider + " DesertStars1=1");
-			Assert.Equal(0, Game.Count(two, "inactive\n\t\tUISprite") + Game.Count(two, "Next (0.00, 0.00, 0.00) inactive"));
-			Assert.Contains("Next (0.00, 0.00, 0.00) inactive", one);
-			Assert.Contains("NextButton (0.00, 0.00, 0.00) inactive", one);
+			string two = Game.Run(Game.Level1 + "show HUD/NextButton\nshow EndPage/NextButton", Game.Rider + " DesertStars1=2");
+			string one = Game.Run(Game.Level1 + "show HUD/NextButton\nshow EndPage/NextButton", Game.Rider + " DesertStars1=1");
+			Assert.DoesNotContain("inactive", two);
+			Assert.Equal(2, Game.Count(one, "NextButton (0.00, 0.00, 0.00) inactive"));
 		}
 
 		[Fact]
