@@ -1,8 +1,9 @@
 /*
  * Sits on the rider's trigger. Crossing the Finish line, while the bike has not crashed, sets
  * finish once and counts the run towards the interstitial that HomeControlScript shows at three.
- * A crash costs a life, kept in SaveLifeLine; with none left the lives popup opens and its ADTIMER
- * counts down to three new lives. count is reset by the scripts that end or restart a run.
+ * A crash costs a life, kept in SaveLifeLine; with none left, after a crash or at the level's
+ * start, the lives popup opens and its ADTIMER counts down to three new lives. count is reset by
+ * the scripts that end or restart a run.
  */
 using UnityEngine;
 
@@ -19,6 +20,10 @@ public class BodyTriggerJS : MonoBehaviour {
 	void Start ()
 	{
 		lifeCount = PlayerPrefs.GetInt("SaveLifeLine", 3);
+		if (lifeCount <= 0)
+		{
+			livesPage.SetActive(true);
+		}
 	}
 
 	void OnTriggerEnter(Collider other)

@@ -234,6 +234,10 @@ show", Game.Rider));
 			string[] shows = Game.Shows(Game.Run(Game.Level1 + @"move Bomb 0.5 0 0
 frames 2
 show LivesPopup
+send Controls RetryPressed
+send Controls RetryReleased
+frames 64
+show LivesPopup
 send LivesPopup PressRealase
 frames 1
 show WaitPopup
@@ -245,15 +249,15 @@ prefs SaveLifeLine
 send Controls GoPressed
 frames 30
 show " + Bike, Game.Rider + " SaveLifeLine=1"));
-			Assert.Contains("\nLivesPopup (0.00, 0.00, 0.00)\n\tADTIMER\n\tUILabel text \"01:60\"", shows[1]);
-			Assert.Contains("Text text \"Please Wait...\"", shows[2]);
-			Assert.DoesNotContain("inactive", shows[2]);
-			Assert.Contains("[ads] rewarded video shown", shows[2]);
-			Assert.Contains("inactive", shows[3]);
-			Assert.StartsWith("level 3 ", shows[4]);
-			Assert.DoesNotContain("LivesPopup", shows[4]);
-			Assert.Contains("SaveLifeLine=3", shows[4]);
-			Assert.InRange(Game.Number(shows[5], "velocity \\(([\\d.]+)"), 4, 6);
+			foreach (int opened in new[] { 1, 2 }) Assert.Contains("\nLivesPopup (0.00, 0.00, 0.00)\n\tADTIMER\n\tUILabel text \"01:60\"", shows[opened]);
+			Assert.Contains("Text text \"Please Wait...\"", shows[3]);
+			Assert.DoesNotContain("inactive", shows[3]);
+			Assert.Contains("[ads] rewarded video shown", shows[3]);
+			Assert.Contains("inactive", shows[4]);
+			Assert.StartsWith("level 3 ", shows[5]);
+			Assert.DoesNotContain("LivesPopup", shows[5]);
+			Assert.Contains("SaveLifeLine=3", shows[5]);
+			Assert.InRange(Game.Number(shows[6], "velocity \\(([\\d.]+)"), 4, 6);
 		}
 
 		[Fact]
