@@ -57,6 +57,14 @@ public static class Scenes
 	}
 
 	/// <summary>
+	/// banner_ad sets the ads up at each scene's start, on an object of its own that no load keeps.
+	/// </summary>
+	static void BannerAd()
+	{
+		new GameObject("BannerAd").AddComponent<banner_ad>();
+	}
+
+	/// <summary>
 	/// The fade overlay, shown when a menu leaves its scene.
 	/// </summary>
 	static GameObject Fade(GameObject parent)
@@ -101,10 +109,10 @@ public static class Scenes
 		GoogleMobileAdsDemoScript admob = ads.AddComponent<GoogleMobileAdsDemoScript>();
 		admob.Popup_wait_band = Child("WaitPopup", ads, false);
 		admob.label_text = admob.Popup_wait_band.AddComponent<Text>();
-		ads.AddComponent<banner_ad>();
 		ads.AddComponent<appliction_quit>();
 		ads.AddComponent<impressioncallapi>();
 		ads.AddComponent<SetPlayerPrefs>();
+		BannerAd();
 
 		GameObject ui = new GameObject("UI");
 		HomeControlScript home = ui.AddComponent<HomeControlScript>();
@@ -119,6 +127,7 @@ public static class Scenes
 	static void ThemePage()
 	{
 		MainCamera();
+		BannerAd();
 		GameObject themes = new GameObject("Themes");
 		themes.AddComponent<Theme_Selected>().Homebtn = Sprite("Home", themes, "Home_up");
 		themes.AddComponent<plugin_theam>();
@@ -145,6 +154,7 @@ public static class Scenes
 	static void LevelPage()
 	{
 		GameObject cam = MainCamera();
+		BannerAd();
 
 		GameObject ui = new GameObject("UI");
 		HomeControlScript home = ui.AddComponent<HomeControlScript>();
@@ -179,6 +189,7 @@ public static class Scenes
 	static void Level(int n)
 	{
 		GameObject cam = MainCamera();
+		BannerAd();
 
 		GameObject music = new GameObject("Background Music");
 		music.AddComponent<AudioSource>();

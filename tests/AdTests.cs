@@ -24,13 +24,16 @@ namespace Tests
 		}
 
 		[Fact]
-		public void AndroidPluginStartsAndShowsItsBannerAfterTwoSeconds()
+		public void AndroidPluginStartsInEachSceneAndShowsItsBannerAfterTwoSeconds()
 		{
-			string[] shows = Game.Shows(Game.Run("frames 118\nshow Ads\nframes 4"));
-			Assert.Contains("[ads] android plugin initialised\n[ads] android interstitials started\n[ads] android rewarded video loaded\n", shows[0]);
-			Assert.Contains("[ads] android rewarded video shown", shows[0]);
+			const string sceneZero = "[ads] android plugin initialised\n[ads] android interstitials started\n[ads] android rewarded video loaded\n[ads] android rewarded video shown\n";
+			const string banner = "[ads] android banner BANNER at LowerRight\n";
+			string[] shows = Game.Shows(Game.Run("frames 118\nshow BannerAd\nframes 4\nload 1\nframes 2\nshow BannerAd\nframes 118\nshow BannerAd\nframes 4\nload 0\nframes 2"));
+			Assert.Contains(sceneZero, shows[0]);
 			Assert.DoesNotContain("android banner", shows[0]);
-			Assert.Contains("[ads] android banner BANNER at LowerRight", shows[1]);
+			Assert.EndsWith(banner + "[ads] android plugin initialised\n", shows[1]);
+			Assert.DoesNotContain("[ads]", shows[2]);
+			Assert.EndsWith(banner + sceneZero, shows[3]);
 		}
 
 		[Fact]
