@@ -378,6 +378,8 @@ public TimerScript timer;
 	
 	void RetryReleased()
 	{
+		// Time scale goes back to 1 first, as in HomeReleased, so the Invoke below fires while paused.
+		Time.timeScale=1;
 		
 		// The coin tally is kept here, so CoinScript hides the collected coins after the reload.
 		Motorcycle_ControllerJS.crash=false;

@@ -85,6 +85,11 @@ show Pause
 send Controls PausePressed
 send Controls PauseReleased
 frames 2
+show
+send Controls PauseReleased
+send Controls RetryPressed
+send Controls RetryReleased
+frames 64
 show", Game.Rider));
 			Assert.Contains("sprite Pause_down", shows[1]);
 			Assert.Contains("timeScale 0,", shows[2]);
@@ -94,6 +99,8 @@ show", Game.Rider));
 			Assert.Contains("timeScale 1,", shows[4]);
 			Assert.DoesNotContain("PausePage", shows[4]);
 			Assert.Contains("\nHUD (", shows[4]);
+			Assert.Contains("timeScale 1,", shows[5]);
+			Assert.DoesNotContain("PausePage", shows[5]);
 		}
 
 		[Fact]
