@@ -1,7 +1,7 @@
 /*
  * Implements a next-level button that works like the home button: pressing plays the click clip
  * through the main camera's AudioSource, shows image2 and loads scene count, and releasing
- * restores image1. Update also raycasts on each left-button release and sends OnMouseDown to a
+ * restores image1. Update also raycasts on each left-button release and sends OnMouseUp to a
  * collider whose name matches this one's.
  */
 using UnityEngine;
@@ -43,11 +43,11 @@ public class next_btn : MonoBehaviour
 			ray = Camera.main.ScreenPointToRay (Input.mousePosition);		
 			RaycastHit hit;
 			if (Physics.Raycast (ray, out hit, 1000)){
-				// A release over any collider sharing this object's name triggers the load, in
-				// addition to Unity's own OnMouseDown.
+				// A release over any collider sharing this object's name restores its texture, in
+				// addition to Unity's own OnMouseUp.
 				if(hit.collider.name == collider.name)
 				{
-					hit.collider.SendMessage("OnMouseDown",SendMessageOptions.DontRequireReceiver);					
+					hit.collider.SendMessage("OnMouseUp",SendMessageOptions.DontRequireReceiver);					
 				}
 			}
 		}

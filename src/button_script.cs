@@ -1,7 +1,7 @@
 /*
  * Implements a clickable button that plays a click through the main camera's AudioSource, swaps
  * its texture and loads the scene numbered count. Update raycasts on each left-button release and
- * sends MouseUp to whatever collider it hits.
+ * sends MouseUp to this button when the ray hits it.
  */
 using UnityEngine;
 
@@ -49,9 +49,7 @@ public class button_script : MonoBehaviour
 		if (Input.GetMouseButtonUp(0)) { // Detect when Mouse Button 0 is released
 			ray = Camera.main.ScreenPointToRay (Input.mousePosition);		
 			RaycastHit hit;
-			if (Physics.Raycast (ray, out hit, 1000)){
-				// There is no name check here, so the hit object receives MouseUp whichever button
-				// it is.
+			if (Physics.Raycast (ray, out hit, 1000) && hit.collider == collider){
 				hit.collider.SendMessage("MouseUp",SendMessageOptions.DontRequireReceiver);
 			}
 		}

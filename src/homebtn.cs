@@ -1,7 +1,7 @@
 /*
  * Implements a home button. Pressing it plays the click clip through the main camera's
  * AudioSource, shows image2 and loads scene count, and releasing it restores image1. On top of
- * Unity's own mouse events, Update raycasts on each left-button release and sends OnMouseDown to a
+ * Unity's own mouse events, Update raycasts on each left-button release and sends OnMouseUp to a
  * collider whose name matches this one's.
  */
 using UnityEngine;
@@ -41,10 +41,10 @@ public class homebtn : MonoBehaviour
 			RaycastHit hit;
 			if (Physics.Raycast (ray, out hit, 1000)){
 				// Because the match is by name, a release over any collider with the same name
-				// also triggers the load.
+				// also restores its texture.
 				if(hit.collider.name == collider.name)
 				{
-					hit.collider.SendMessage("OnMouseDown",SendMessageOptions.DontRequireReceiver);
+					hit.collider.SendMessage("OnMouseUp",SendMessageOptions.DontRequireReceiver);
 				}
 			}
 		}

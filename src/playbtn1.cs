@@ -1,7 +1,7 @@
 /*
  * Level-loading button: a press plays the click sound on maincamera's AudioSource, shows image2
  * and loads the scene whose build index is count. On every mouse release, Update also raycasts
- * from Camera.main and sends OnMouseDown to whatever collider was hit, with no name check.
+ * from Camera.main and sends OnMouseUp to whatever collider was hit, with no name check.
  */
 using UnityEngine;
 
@@ -42,7 +42,7 @@ public GameObject maincamera,playsound;
 			RaycastHit hit;
 			if(Physics.Raycast(ray, out hit, 1000))
 			{
-				hit.collider.SendMessage("OnMouseDown",SendMessageOptions.DontRequireReceiver);
+				hit.collider.SendMessage("OnMouseUp",SendMessageOptions.DontRequireReceiver);
 				
 			}
 		}

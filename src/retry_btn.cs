@@ -41,7 +41,7 @@ public GameObject maincamera,playsound;
 			if(Physics.Raycast(ray, out hit, 1000))
 			{
 				if(hit.collider.name==collider.name)
-				hit.collider.SendMessage("OnMouseDown",SendMessageOptions.DontRequireReceiver);
+				hit.collider.SendMessage("OnMouseUp",SendMessageOptions.DontRequireReceiver);
 				
 			}
 		}

@@ -1,6 +1,6 @@
 /*
  * Camera lift buttons. Update raycasts from Camera.main on each left press and release and sends
- * MouseDown or MouseUp to the hit collider. MouseDown shows image2, sets moveCamara.controlcam
+ * MouseDown or MouseUp to this object's collider when the ray hits it. MouseDown shows image2, sets moveCamara.controlcam
  * false, and steps maincam 0.5 up or down depending on whether this object is named "upbutton" or
  * "downbutton".
  */
@@ -54,7 +54,7 @@ public class updowncamara : MonoBehaviour {
 		{
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition); 
 			RaycastHit hit;
-			if(Physics.Raycast(ray, out hit, 1000))
+			if(Physics.Raycast(ray, out hit, 1000) && hit.collider==collider)
 			{
 				
 				hit.collider .SendMessage("MouseUp",SendMessageOptions.DontRequireReceiver);
@@ -64,7 +64,7 @@ public class updowncamara : MonoBehaviour {
 		{
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition); 
 			RaycastHit hit;
-			if(Physics.Raycast(ray, out hit, 1000))
+			if(Physics.Raycast(ray, out hit, 1000) && hit.collider==collider)
 			{
 				
 				hit.collider .SendMessage("MouseDown",SendMessageOptions.DontRequireReceiver);

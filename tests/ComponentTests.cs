@@ -49,11 +49,12 @@ show Rock"))[1];
 		{
 			foreach (string loader in new[] { "homebtn", "next_btn", "playbtn1" })
 			{
-				string[] pressed = Game.Shows(Button(loader, "=count 2\n=maincamera Speaker\n=button_click_1 Click\n=image2 Down\n",
-					"mouse 100 100 down\nframes 1\nshow " + loader + "\nshow Speaker"));
+				string[] pressed = Game.Shows(Button(loader, "=count 2\n=maincamera Speaker\n=button_click_1 Click\n=image1 Up\n=image2 Down\n",
+					"mouse 100 100 down\nframes 1\nshow " + loader + "\nshow Speaker\nmouse 100 100 up\nframes 1\nshow " + loader));
 				Assert.StartsWith("level 2 ", pressed[1]);
 				Assert.Contains("texture Down", pressed[1]);
 				Assert.Contains("clip Click playing True", pressed[2]);
+				Assert.Contains("texture Up", pressed[3]);
 			}
 			string[] retry = Game.Shows(Button("retry_btn", "=count 2\n=maincamera Speaker\n=image2 Down\n",
 				"mouse 100 100 down\nframes 1\nshow retry_btn\nmouse 100 100 up\nframes 1\nshow retry_btn"));
@@ -61,7 +62,7 @@ show Rock"))[1];
 			Assert.Contains("texture Down", retry[1]);
 			Assert.StartsWith("level 2 ", retry[2]);
 			string[] toggle = Game.Shows(Button("button_script", "=count 1\n=maincamera Speaker\n=image1 Up\n",
-				"mouse 100 100 down\nmouse 100 100 up\nframes 1\nshow button_script"));
+				"add Speaker button_script\nmouse 100 100 down\nmouse 100 100 up\nframes 1\nshow button_script"));
 			Assert.StartsWith("level 1 ", toggle[1]);
 			Assert.Contains("texture Up", toggle[1]);
 			string[] sound = Game.Shows(Button("Sound_btn", "=soundOn On\n=soundOff Off\n",
@@ -76,7 +77,7 @@ show Rock"))[1];
 			Assert.Contains("timeScale 1,", pause[2]);
 			Assert.Contains("texture Up", pause[2]);
 			string[] lift = Game.Shows(Game.Run("frames 1\nnew upbutton\nmove upbutton 100 100 0\nadd upbutton Collider\nadd upbutton MeshRenderer\nadd upbutton updowncamara\nset upbutton updowncamara maincam \"Main Camera\"\n"
-				+ "set upbutton updowncamara image2 Down\nframes 1\nmouse 100 100 down\nframes 1\nshow \"Main Camera\"\nshow upbutton\nmove \"Main Camera\" 0 47.5 -10\nmouse 100 100 up\nmouse 100 100 down\nframes 1\nshow \"Main Camera\""));
+				+ "set upbutton updowncamara image2 Down\nnew downbutton\nadd downbutton updowncamara\nframes 1\nmouse 100 100 down\nframes 1\nshow \"Main Camera\"\nshow upbutton\nmove \"Main Camera\" 0 47.5 -10\nmouse 100 100 up\nmouse 100 100 down\nframes 1\nshow \"Main Camera\""));
 			Assert.Contains("Main Camera (0.00, 0.50, -10.00)", lift[1]);
 			Assert.Contains("texture Down", lift[2]);
 			Assert.Contains("Main Camera (0.00, 47.50, -10.00)", lift[3]);
