@@ -90,8 +90,8 @@ public class ADTIMER : MonoBehaviour {
 				{
 					
 					// The away time is truncated to whole seconds, so 4.8 s away removes 4. If the
-					// result is negative, Update rolls to the next minute and resets seconds to
-					// 60.
+					// result is negative, Update rolls to the next minute and adds 60 to seconds,
+					// so the rest of the away time carries over.
 					seconds -= (int) minimizedSeconds;
 					
 				}
@@ -143,7 +143,7 @@ public class ADTIMER : MonoBehaviour {
 			if (seconds <= 0.01f && !IsTimeUp && minutes > 0)
 			{
 				minutes--;
-				seconds = 60;
+				seconds += 60;
 				Debug.Log("ResetTimer");
 			}
 			else if(!IsTimeUp)

@@ -94,7 +94,7 @@ prefs SaveLifeLine", Game.Rider + " SaveLifeLine=1"));
 			Assert.Equal("01:60", Game.Label(shows[1]));
 			Assert.Equal("01:57", Game.Label(shows[2]));
 			Assert.Equal("01:01", Game.Label(shows[3]));
-			Assert.Equal("00:60", Game.Label(shows[4]));
+			Assert.Equal("00:58", Game.Label(shows[4]));
 			Assert.StartsWith("level 3 ", shows[5]);
 			Assert.DoesNotContain("LivesPopup", shows[5]);
 			Assert.Contains("SaveLifeLine=3", shows[5]);
