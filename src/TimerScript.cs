@@ -68,6 +68,7 @@ public class TimerScript : MonoBehaviour {
 			// Moves startMili forward by the whole elapsed count, so counting starts again from
 			// now; for example, 1200 elapsed moves it by 1200.
 			startMili += 1000 + (displayMiliSeconds - 1000);
+			displayMiliSeconds %= 1000;
 		}
 		// Milliseconds become hundredths, so 450 shows as 45.
 		displayMiliSeconds /= 10;
@@ -77,7 +78,8 @@ public class TimerScript : MonoBehaviour {
 		if(displaySeconds>=60){
 			d=displaySeconds/60;
 			displayMinutes=displayMinutes+d;
-			startTime=Time.time;
+			startTime+=d*60;
+			displaySeconds-=d*60;
 		}
 		
 		
