@@ -1,6 +1,6 @@
 /*
  * Shows collected coins as a count over the total in the label. The total comes from the prefs key
- * NumberCoin plus the build index minus two. Update adds one coin whenever CoinTriggerScript
+ * NumberCoin plus the build index minus two. Update takes CoinTriggerScript's coinCount whenever it
  * raises coinTaken, then clears that flag.
  */
 using UnityEngine;
@@ -65,7 +65,7 @@ public class CoinScript : MonoBehaviour {
 	{
 		if(coinTrigger.coinTaken)
 		{
-			displayCoin++;
+			displayCoin=CoinTriggerScript.coinCount;
 			
 			coinTrigger.coinTaken=false;
 		}

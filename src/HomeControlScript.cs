@@ -269,7 +269,8 @@ public class HomeControlScript : MonoBehaviour
     {
 		Debug.Log ("hey in destroy ------home");
 		GoogleMobileAdsDemoScript.admob.bannerView.Destroy ();	
-        // The pressed look is applied one second later through fun1, not at once.
+        // The pressed look is applied one second later through fun1, not at once; a release
+        // before then cancels it.
         Invoke("fun1", 1f);
         
     }
@@ -279,6 +280,7 @@ public class HomeControlScript : MonoBehaviour
     }
     void HomeReleased()
     {
+        CancelInvoke("fun1");
         yourSprite[2].spriteName = "Back";
         maincamera.GetComponent<AudioSource>().audio.clip = button_click_1;
         maincamera.GetComponent<AudioSource>().audio.Play();

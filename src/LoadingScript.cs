@@ -38,7 +38,7 @@ public class LoadingScript : MonoBehaviour
 		// substitute matrix - only scale is altered from standard
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		
-		if(GUI.Button(new Rect(50, 474, 100, 100), "Stage1"))
+		if(GUI.Button(new Rect(50, 474, 100, 100), "Stage1") && async == null)
 		{
 			async = Application.LoadLevelAsync(1);
 		}

@@ -2,7 +2,7 @@
  * Sends a 60-second ad impression report from a background thread. Start destroys the shared
  * banner, stamps departure and starts a worker that spins, storing elapsed seconds plus one in
  * time, until that value passes 60. The worker then calls ImpressionViewAPI(60) and aborts its own
- * thread. IsDone is read and written under m_Handle's lock.
+ * thread; destroying the object aborts it too. IsDone is read and written under m_Handle's lock.
  */
 using System;
 using System.Threading;
@@ -50,6 +50,11 @@ public class impresscallthread : MonoBehaviour
 		m_Thread.Abort ();
 	}
 	
+	void OnDestroy ()
+	{
+		Abort ();
+	}
+	
 	protected virtual void ThreadFunction ()
 	{
 		Debug.Log("hey in thread");
@@ -74,7 +79,7 @@ public class impresscallthread : MonoBehaviour
 	
 	 private void Run()
       {
-          ThreadFunction();
-          IsDone = true;
+          try { ThreadFunction(); }
+          finally { IsDone = true; }
       }
 }

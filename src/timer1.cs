@@ -1,7 +1,8 @@
 /*
  * Background stopwatch: Start stamps departure and runs a worker thread that busy-loops, logging
- * each pass, until elapsed seconds plus one exceed 20, and then aborts its own thread. It uses the
- * same IsDone locking as impresscallthread but sends no report and touches no ads.
+ * each pass, until elapsed seconds plus one exceed 20, and then aborts its own thread, as destroying
+ * the object does too. It uses the same IsDone locking as impresscallthread but sends no report
+ * and touches no ads.
  */
 using UnityEngine;
 using System.Threading;
@@ -48,6 +49,11 @@ public class timer1 : MonoBehaviour
 		m_Thread.Abort ();
 	}
 	
+	void OnDestroy ()
+	{
+		Abort ();
+	}
+	
 	protected virtual void ThreadFunction ()
 	{
 		Debug.Log("hey in thread");
@@ -72,8 +78,8 @@ public class timer1 : MonoBehaviour
 	
 	 private void Run()
       {
-          ThreadFunction();
-          IsDone = true;
+          try { ThreadFunction(); }
+          finally { IsDone = true; }
       }
 	
 
