@@ -1,8 +1,8 @@
 /*
  * Camera lift buttons. Update raycasts from Camera.main on each left press and release and sends
- * MouseDown or MouseUp to this object's collider when the ray hits it. MouseDown shows image2, sets moveCamara.controlcam
- * false, and steps maincam 0.5 up or down depending on whether this object is named "upbutton" or
- * "downbutton".
+ * MouseDown or MouseUp to this object's collider when the ray hits it. MouseDown shows image2,
+ * sets moveCamara.controlcam false, and steps maincam 0.5 up or down depending on whether this
+ * object is named "upbutton" or "downbutton".
  */
 using UnityEngine;
 
