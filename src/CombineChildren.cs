@@ -12,7 +12,6 @@ using System.Collections.Generic;
 
 [AddComponentMenu("Mesh/Combine Children")]
 public class CombineChildren : MonoBehaviour {
-   public CombineChildren(){}
 
 	// Use this for initialization
 	void Start () {
@@ -90,9 +89,6 @@ public class CombineChildren : MonoBehaviour {
 	/// </summary>
 	public class Lock_store : MonoBehaviour
 	{
-		public Lock_store()
-		{
-		}
 		public GameObject Lock2;
 		public GameObject Lock3;
 		public GameObject Lock4;

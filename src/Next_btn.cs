@@ -17,7 +17,6 @@ public class next_btn : MonoBehaviour
 	public GameObject playsound;
 	public GameObject Motorcycle_Controller;
 
-	public next_btn(){}
 	
 	// Use this for initialization
 	void Start ()

@@ -18,7 +18,6 @@ public class addsound : MonoBehaviour
 	/// This music
 	/// </summary>
 	private AudioClip backgroudClip;
-	public addsound(){}
 
 	// Use this for initialization
 	void Start ()

@@ -6,7 +6,6 @@ using UnityEngine;
 
 public class appliction_quit : MonoBehaviour
 {
-	public appliction_quit(){}
 
 	// Update is called once per frame
 	void Update ()

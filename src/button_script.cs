@@ -14,7 +14,6 @@ public class button_script : MonoBehaviour
 	public GameObject playsound; 
 	public int count;
 	public AudioClip button_click_1;
-	public button_script(){}
 
 	/// <summary>
 	/// The flag is static, so its state is shared by every button_script and is kept across scene

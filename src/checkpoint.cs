@@ -16,7 +16,6 @@ public class checkpoint : MonoBehaviour
 	public GameObject checkpoint2;
 	public static bool check1;
 	public static bool check2;
-	public checkpoint(){}
 
 	// Use this for initialization
 	void Start ()

@@ -5,10 +5,6 @@ using UnityEngine;
 
 public class delay_texture : MonoBehaviour {
 
-	public delay_texture ()
-	{
-	
-	}
 	void Start () {
 	
 		gameObject.SetActive(true);

@@ -14,7 +14,6 @@ public class explosion : MonoBehaviour
 	/// physics explosion force
 	/// </summary>
 	public float power;
-	public explosion(){}
 
 	// Use this for initialization
 	void Start ()

@@ -21,7 +21,6 @@ public class follow : MonoBehaviour
 	public int array_count;
 	public static follow Follow1;
 	private Vector3 mycampos;
-	public follow(){}
 
 	public static bool posbool;
 	void Awake()

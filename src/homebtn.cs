@@ -16,7 +16,6 @@ public class homebtn : MonoBehaviour
 	public GameObject maincamera;
 	public GameObject playsound;
 
-	public homebtn(){}
 
 	// Use this for initialization
 	void Start ()

@@ -18,7 +18,6 @@ public class moveCamara : MonoBehaviour
 	/// distance between target and camera
 	/// </summary>
 	private float distance = 30.0f;
-	public moveCamara(){}
 	public static bool controlcam=false;
 
 	// Use this for initialization

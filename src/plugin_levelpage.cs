@@ -5,9 +5,6 @@ using UnityEngine;
 
 public class plugin_levelpage : MonoBehaviour {
 
-	public plugin_levelpage ()
-	{
-	}
 	void Start ()
 	{
 		Debug.Log("log in adddd in level");

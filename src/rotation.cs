@@ -6,9 +6,6 @@ using UnityEngine;
 /// </summary>
 public class rotation : MonoBehaviour {
 
-	public  rotation ()
-	{
-	}
  	
 	void  Update (){
     this.transform.Rotate(Vector3.forward*200*Time.deltaTime);

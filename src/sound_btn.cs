@@ -12,7 +12,6 @@ public class Sound_btn : MonoBehaviour
 	public Texture soundOn;
 	public Texture soundOff;
 	public static bool sound_controll;
-	public Sound_btn(){}
 
 	// Use this for initialization
 	void Start ()
