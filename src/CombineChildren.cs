@@ -193,11 +193,11 @@ public class CombineChildren : MonoBehaviour {
 		/// This field is null until Awake runs, and if a scene holds several instances it points at
 		/// the last one to wake.
 		/// </summary>
-		public static Lock_store lockscorezz_scripts;
+		public static Lock_store instance;
 
 		private void Awake()
 		{
-			Lock_store.lockscorezz_scripts = this;
+			Lock_store.instance = this;
 		}
 
 	}

@@ -13,7 +13,7 @@ public class EventListenerScript : MonoBehaviour {
 
 AudioClip button_click_1;
 GameObject maincamera,bike;
-Motorcycle_ControllerJS m;
+Motorcycle_ControllerJS motor;
 	/// <summary>
 	/// gObj1 to gObj4 must be set in the Inspector because Start reads their sprites; gObj6 to
 	/// gObj8 are found by name.
@@ -42,7 +42,7 @@ public TimerScript timer;
 	   bool isLoading = false;
 	
 	
-	public static EventListenerScript listerner;
+	public static EventListenerScript listener;
 	
 	
 	public GameObject GoTutorialPage,BrakeTutorialpage,RightairRotation,LeftairRotation;
@@ -65,7 +65,7 @@ public TimerScript timer;
 
 		GoogleMobileAdsDemoScript.admob.RequestBanner(1);
 
-		listerner=this;
+		listener=this;
 		 // On a first run, control starts in tutorial mode and the Go page opens a tenth of a
 		 // second later.
 		 if(!PlayerPrefs.HasKey("SaveTutorialGamePlay"))
@@ -105,7 +105,7 @@ public TimerScript timer;
 		
 		
 		bike=GameObject.Find("2D motorcycle_new1");
-		m=bike.GetComponent<Motorcycle_ControllerJS>();
+		motor=bike.GetComponent<Motorcycle_ControllerJS>();
 	}
 	
 	public void StartGoTutorial()
@@ -184,7 +184,7 @@ public TimerScript timer;
 	void GoPressed()
 	{
 		yourSprite1.spriteName="Go_down";
-		m.accelerate=true;
+		motor.accelerate=true;
 		
 		 
 		 if(PlayerPrefs.HasKey("SaveTutorialGamePlay"))
@@ -205,7 +205,7 @@ public TimerScript timer;
 		GoTutorialPage.SetActive(false);
 		yourSprite1.spriteName="Go_up";
 		
-		m.accelerate=false;
+		motor.accelerate=false;
 	}
 	
 	
@@ -213,7 +213,7 @@ public TimerScript timer;
 		void StopPressed()
 	{
 		yourSprite2.spriteName="Stop_down";
-		m.brake=true;
+		motor.brake=true;
 	}
 	
 	void StopReleased()
@@ -226,7 +226,7 @@ public TimerScript timer;
 		
 		yourSprite2.spriteName="Stop_up";
 		
-		m.brake=false;
+		motor.brake=false;
 		
 		if(PlayerPrefs.HasKey("SaveTutorialGamePlay"))
             {
@@ -242,8 +242,8 @@ public TimerScript timer;
 	void LeftPressed()
 	{
 		yourSprite3.spriteName="Lean_down";
-		m.leftORright=true;
-		m.left=true;
+		motor.leftORright=true;
+		motor.left=true;
 	}
 	
 	void LeftReleased()
@@ -263,8 +263,8 @@ public TimerScript timer;
 			yourSprite3.depth=3;
 		 LeftairRotation.SetActive(false);
 		
-		m.leftORright=false;
-		m.left=false;
+		motor.leftORright=false;
+		motor.left=false;
 	}
 	
 	
@@ -272,8 +272,8 @@ public TimerScript timer;
 	{
 		Debug.Log("RightPressed");
 		yourSprite4.spriteName="Lean_down";
-		m.leftORright=true;
-		m.right=true;
+		motor.leftORright=true;
+		motor.right=true;
 	}
 	
 	void RightReleased()
@@ -284,8 +284,8 @@ public TimerScript timer;
 	
 		RightairRotation.SetActive(false);
 		
-		m.leftORright=false;
-		m.right=false;
+		motor.leftORright=false;
+		motor.right=false;
 		
 		if(PlayerPrefs.HasKey("SaveTutorialGamePlay"))
             {

@@ -49,8 +49,8 @@ public class FinalCalculationScript : MonoBehaviour {
 		{
 			// Example: build index 5 reads DesertStars3, and fewer than two stars keeps both Next
 			// buttons hidden.
-			int temp = (Application.loadedLevel-2);
-			if(PlayerPrefs.GetInt("DesertStars"+temp) < 2)
+			int level = Application.loadedLevel-2;
+			if(PlayerPrefs.GetInt("DesertStars"+level) < 2)
 			{
 				nextButton1.SetActive(false);
 				nextButton2.SetActive(false);
@@ -64,8 +64,8 @@ public class FinalCalculationScript : MonoBehaviour {
 		
 		else if (Application.loadedLevel >= 28 && Application.loadedLevel <= 52)
 		{
-			int temp = (Application.loadedLevel-27);
-			if(PlayerPrefs.GetInt("IceStars"+temp) < 2)
+			int level = Application.loadedLevel-27;
+			if(PlayerPrefs.GetInt("IceStars"+level) < 2)
 			{
 				nextButton1.SetActive(false);
 				nextButton2.SetActive(false);
@@ -80,8 +80,8 @@ public class FinalCalculationScript : MonoBehaviour {
 		
 		else if (Application.loadedLevel >= 53 && Application.loadedLevel <= 77)
 		{
-			int temp = (Application.loadedLevel-52);
-			if(PlayerPrefs.GetInt("DarkStars"+temp) < 2)
+			int level = Application.loadedLevel-52;
+			if(PlayerPrefs.GetInt("DarkStars"+level) < 2)
 			{
 				nextButton1.SetActive(false);
 				nextButton2.SetActive(false);
@@ -95,8 +95,8 @@ public class FinalCalculationScript : MonoBehaviour {
 		
 		else if (Application.loadedLevel >= 78 && Application.loadedLevel <= 102)
 		{
-			int temp = (Application.loadedLevel-77);
-			if(PlayerPrefs.GetInt("SunStars"+temp) < 2)
+			int level = Application.loadedLevel-77;
+			if(PlayerPrefs.GetInt("SunStars"+level) < 2)
 			{
 				nextButton1.SetActive(false);
 				nextButton2.SetActive(false);
@@ -157,37 +157,37 @@ public class FinalCalculationScript : MonoBehaviour {
 {
 	if(Application.loadedLevel >= 3 && Application.loadedLevel <= 27)
 			{
-				int temp = Application.loadedLevel-2;
-				if(PlayerPrefs.GetInt("DesertStars"+temp) < amount)
+				int level = Application.loadedLevel-2;
+				if(PlayerPrefs.GetInt("DesertStars"+level) < amount)
 				{	
-					PlayerPrefs.SetInt("DesertStars"+temp,amount);
+					PlayerPrefs.SetInt("DesertStars"+level,amount);
 				}
 			}
 			
 			else if (Application.loadedLevel >= 28 && Application.loadedLevel <= 52)
 			{
-				int temp = Application.loadedLevel-27;
-				if(PlayerPrefs.GetInt("IceStars"+temp) < amount)
+				int level = Application.loadedLevel-27;
+				if(PlayerPrefs.GetInt("IceStars"+level) < amount)
 				{	
-					PlayerPrefs.SetInt("IceStars"+temp,amount);
+					PlayerPrefs.SetInt("IceStars"+level,amount);
 				}
 			}
 			
 			else if (Application.loadedLevel >= 53 && Application.loadedLevel <= 77)
 			{
-				int temp = Application.loadedLevel-52;
-				if(PlayerPrefs.GetInt("DarkStars"+temp) < amount)
+				int level = Application.loadedLevel-52;
+				if(PlayerPrefs.GetInt("DarkStars"+level) < amount)
 				{	
-					PlayerPrefs.SetInt("DarkStars"+temp,amount);
+					PlayerPrefs.SetInt("DarkStars"+level,amount);
 				}
 			}
 			
 			else if (Application.loadedLevel >= 78 && Application.loadedLevel <= 102)
 			{
-				int temp = Application.loadedLevel-77;
-				if(PlayerPrefs.GetInt("SunStars"+temp) < amount)
+				int level = Application.loadedLevel-77;
+				if(PlayerPrefs.GetInt("SunStars"+level) < amount)
 				{
-					PlayerPrefs.SetInt("SunStars"+temp,amount);
+					PlayerPrefs.SetInt("SunStars"+level,amount);
 				}
 			}
 

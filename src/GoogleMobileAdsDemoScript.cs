@@ -76,18 +76,18 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour {
 
 	void HandleRewardBasedVideoRewarded(object sender, Reward args)
 	{
-		PritnLog("rewarded video watched");
+		PrintLog("rewarded video watched");
 		ADTIMER.timervideoad.minutes = 0;
 		ADTIMER.timervideoad.seconds = 0;
 	}
 
-	public void PritnLog(string text)
+	public void PrintLog(string text)
 	{
 		Debug.Log(text);
 	}
 
 	public void ImpressionViewAPI(int seconds)
 	{
-		PritnLog("impression reported: ads in view " + seconds + " s");
+		PrintLog("impression reported: ads in view " + seconds + " s");
 	}
 }

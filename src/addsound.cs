@@ -17,7 +17,7 @@ public class addsound : MonoBehaviour
 	/// <summary>
 	/// This music
 	/// </summary>
-	private AudioClip backgroudClip;
+	private AudioClip backgroundClip;
 
 	// Use this for initialization
 	void Start ()
@@ -25,39 +25,39 @@ public class addsound : MonoBehaviour
 		// The ranges are inclusive, so scene 27 uses after and scene 28 uses ten.
 		if(Application.loadedLevel >= 3 && Application.loadedLevel <= 27)
 		{
-			backgroudClip = Resources.Load("Sounds/after") as AudioClip;
+			backgroundClip = Resources.Load("Sounds/after") as AudioClip;
 		}
 		
 		else if(Application.loadedLevel >= 28 && Application.loadedLevel <= 52)
 		{
-			backgroudClip = Resources.Load("Sounds/ten") as AudioClip;
+			backgroundClip = Resources.Load("Sounds/ten") as AudioClip;
 		}
 
 		else if(Application.loadedLevel >= 53 && Application.loadedLevel <= 77)
 		{
-			backgroudClip = Resources.Load("Sounds/snap") as AudioClip;
+			backgroundClip = Resources.Load("Sounds/snap") as AudioClip;
 		}
 
 		else if(Application.loadedLevel >= 78 && Application.loadedLevel <= 102)
 		{
-			backgroudClip = Resources.Load("Sounds/lost") as AudioClip;
+			backgroundClip = Resources.Load("Sounds/lost") as AudioClip;
 		}
 
 		else 
 		{
-			backgroudClip = Resources.Load("Sounds/run") as AudioClip;
+			backgroundClip = Resources.Load("Sounds/run") as AudioClip;
 
 		}
 		//Get the component of the AudioSorce on this object
 		audioS = this.GetComponent<AudioSource>();
 		// The sound is assigned music
-		audioS.audio.clip = backgroudClip;
+		audioS.audio.clip = backgroundClip;
 		// volume is set to 0 pure for using smoothing effects
 		audioS.volume = 0f;
 		// The music began to play
 		audioS.audio.Play();
 
-		Bgsound1 = backgroudClip;
+		Bgsound1 = backgroundClip;
 						
 		  
 	}

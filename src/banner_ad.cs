@@ -18,7 +18,7 @@ public class banner_ad : MonoBehaviour {
 			
 		GoogleMobileAd.StartInterstitialAd(); 
 		SA.Common.Pattern.Singleton<AndroidAdMobController>.Instance.LoadRewardedVideo();	
-		Invoke ("ShowIntertalAD", 0f);
+		Invoke ("ShowRewardedAD", 0f);
 		}
 	}
 	
@@ -26,7 +26,7 @@ public class banner_ad : MonoBehaviour {
 	{
 bannerad = GoogleMobileAd.CreateAdBanner(TextAnchor.LowerRight, GADBannerSize.BANNER);
 	}
-	void ShowIntertalAD()
+	void ShowRewardedAD()
 	{
 		
  SA.Common.Pattern.Singleton<AndroidAdMobController>.Instance.ShowRewardedVideo();  

@@ -22,8 +22,8 @@ public class explosion : MonoBehaviour
 	
 	void OnCollisionEnter ()
 	{ 		
-		Vector3 explosionpostion = transform.position;		
-		Collider[] colliders = Physics.OverlapSphere(explosionpostion, radius);
+		Vector3 explosionPosition = transform.position;		
+		Collider[] colliders = Physics.OverlapSphere(explosionPosition, radius);
 		foreach (Collider hit in colliders) 
 		{
 			// The bool cast tests whether the collider has a rigidbody. This object's own push is
@@ -31,8 +31,8 @@ public class explosion : MonoBehaviour
 			// hits.
 			if(hit.collider.tag=="pip" && (bool)hit.collider.rigidbody)
 			{
-				hit.collider.rigidbody.AddExplosionForce(power, explosionpostion, radius, 3.0f);
-				rigidbody.AddExplosionForce(power, explosionpostion, radius, 2.0f);		
+				hit.collider.rigidbody.AddExplosionForce(power, explosionPosition, radius, 3.0f);
+				rigidbody.AddExplosionForce(power, explosionPosition, radius, 2.0f);		
 			}
 		}
 	}

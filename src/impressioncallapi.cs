@@ -21,7 +21,7 @@ public class impressioncallapi : MonoBehaviour {
 		timeLeft = 60;
 		Debug.Log("hey in impression 11111111111");
 		departure = DateTime.Now;	
-		GoogleMobileAdsDemoScript.admob.PritnLog("in side scene 1 start");
+		GoogleMobileAdsDemoScript.admob.PrintLog("in side scene 1 start");
 
 	}
 
@@ -34,7 +34,7 @@ public class impressioncallapi : MonoBehaviour {
 			{
 			Debug.Log("-----time1"+timeLeft);
 			isCalled=true;
-			GoogleMobileAdsDemoScript.admob.PritnLog("in side scene 1 > 20 seconnds");
+			GoogleMobileAdsDemoScript.admob.PrintLog("in side scene 1 > 20 seconnds");
 			GoogleMobileAdsDemoScript.admob.ImpressionViewAPI(60);
 			}
 		}

@@ -31,7 +31,7 @@ show Rock"))[1];
 			Assert.Contains("MeshFilter mesh Mesh vertices (3.00, 0.00, 0.00) (4.00, 0.00, 0.00) (3.00, 1.00, 0.00) (0.00, 3.00, 0.00) (1.00, 3.00, 0.00) (0.00, 4.00, 0.00)\n\t\tMeshRenderer material Stone", shown);
 			Assert.Equal(1, Game.Count(shown, "MeshRenderer"));
 			Lock_store locks = new GameObject("Locks").AddComponent<Lock_store>();
-			Assert.Same(locks, Lock_store.lockscorezz_scripts);
+			Assert.Same(locks, Lock_store.instance);
 		}
 
 		/// <summary>
