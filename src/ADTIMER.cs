@@ -175,9 +175,7 @@ public class ADTIMER : MonoBehaviour {
 		}
 		
 		// Both values are floats formatted to two digits, so 1 minute 59.6 seconds shows as 01:60.
-		string strMinutes = string.Format("{0:00}:{1:00}",minutes, seconds);
-		
-		DisplayTimertext.text=strMinutes.ToString();
+		DisplayTimertext.text=string.Format("{0:00}:{1:00}",minutes, seconds);
 	}
 	
 	

@@ -66,8 +66,8 @@ public class TimerScript : MonoBehaviour {
 		if(displayMiliSeconds >= 1000)
 		{
 			// Moves startMili forward by the whole elapsed count, so counting starts again from
-			// now; for example, 1200 elapsed moves it by 1200.
-			startMili += 1000 + (displayMiliSeconds - 1000);
+			// now.
+			startMili += displayMiliSeconds;
 			displayMiliSeconds %= 1000;
 		}
 		// Milliseconds become hundredths, so 450 shows as 45.

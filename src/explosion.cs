@@ -26,10 +26,10 @@ public class explosion : MonoBehaviour
 		Collider[] colliders = Physics.OverlapSphere(explosionPosition, radius);
 		foreach (Collider hit in colliders) 
 		{
-			// The bool cast tests whether the collider has a rigidbody. This object's own push is
-			// applied once for each matching collider, so its total force grows with the number of
-			// hits.
-			if(hit.collider.tag=="pip" && (bool)hit.collider.rigidbody)
+			// The rigidbody converts to false where the collider has none. This object's own push
+			// is applied once for each matching collider, so its total force grows with the number
+			// of hits.
+			if(hit.collider.tag=="pip" && hit.collider.rigidbody)
 			{
 				hit.collider.rigidbody.AddExplosionForce(power, explosionPosition, radius, 3.0f);
 				rigidbody.AddExplosionForce(power, explosionPosition, radius, 2.0f);		

@@ -18,12 +18,10 @@ public class impresscallthread : MonoBehaviour
       {
           get
           {
-              bool tmp;
               lock (m_Handle)
               {
-                  tmp = m_IsDone;
+                  return m_IsDone;
               }
-              return tmp;
           }
           set
           {

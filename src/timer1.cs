@@ -17,12 +17,10 @@ public class timer1 : MonoBehaviour
       {
           get
           {
-              bool tmp;
               lock (m_Handle)
               {
-                  tmp = m_IsDone;
+                  return m_IsDone;
               }
-              return tmp;
           }
           set
           {
