@@ -3,7 +3,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// The rules that the jobs rest on, at their edges.
+	/// The rules that play rests on, at their edges.
 	/// </summary>
 	public class RuleTests
 	{
